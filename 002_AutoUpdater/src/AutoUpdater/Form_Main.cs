@@ -641,7 +641,7 @@ namespace AutoUpdater
             updatecompleted,
             updatecompletedwitherrors
         }
-        internal static string da(string s)
+        internal static string SafeName(string s)
         {
             foreach (char c in Path.GetInvalidFileNameChars())
                 s = s.Replace(c, '_');

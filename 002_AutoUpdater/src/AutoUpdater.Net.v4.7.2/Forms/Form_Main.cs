@@ -19,7 +19,7 @@ namespace AutoUpdater
                 dlg.Description = "Select the folder that contains InnerSpace.exe";
                 dlg.ShowNewFolderButton = false;
 
-                string currentPath = (AutoUpdater.Properties.Settings.Default.InnerSpaceFolder ?? "").Trim();
+                string currentPath = (Properties.Settings.Default.InnerSpaceFolder ?? "").Trim();
                 if (!string.IsNullOrWhiteSpace(currentPath) && Directory.Exists(currentPath))
                     dlg.SelectedPath = currentPath;
 
@@ -36,7 +36,7 @@ namespace AutoUpdater
                 }
 
                 Properties.Settings.Default.InnerSpaceFolder = selected;
-                AutoUpdater.Properties.Settings.Default.Save();
+                Properties.Settings.Default.Save();
 
                 SetInnerSpaceStatus(PathStatus.Ok, "✓ InnerSpace.exe detected");
                 button_OpenInnerSpaceFolder.Enabled = true;
@@ -45,7 +45,7 @@ namespace AutoUpdater
 
         private void button_OpenInnerSpaceFolder_Click(object sender, EventArgs e)
         {
-            string folder = AutoUpdater.Properties.Settings.Default.InnerSpaceFolder?.Trim();
+            string folder = Properties.Settings.Default.InnerSpaceFolder?.Trim();
             if (string.IsNullOrWhiteSpace(folder) || !Directory.Exists(folder)) return;
 
             Process.Start("explorer.exe", folder);
@@ -75,8 +75,8 @@ namespace AutoUpdater
         {
             Form_Main.DeveloperMode = toggleDeveloperMode.Checked;
 
-            AutoUpdater.Properties.Settings.Default.DeveloperMode = toggleDeveloperMode.Checked;
-            AutoUpdater.Properties.Settings.Default.Save();
+            Properties.Settings.Default.DeveloperMode = toggleDeveloperMode.Checked;
+            Properties.Settings.Default.Save();
         }
         private void Form_Main_MaximumSizeChanged(object sender, EventArgs e) { }
 
