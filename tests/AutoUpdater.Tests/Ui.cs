@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,12 +18,26 @@ namespace AutoUpdater.Tests
         private static readonly Thread Thread;
         private static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new System.Collections.Concurrent.BlockingCollection<Action>();
 
+        // The text of every message box the test met, each answered with DialogAnswer.
+        public static readonly List<string> Dialogs = new List<string>();
+        public static DialogResult DialogAnswer;
+
         static Ui()
         {
             Thread = new Thread(() =>
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
+                var closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        Dialogs.Add(Field<string>(box, "msgbox_text"));
+                        box.DialogResult = DialogAnswer;
+                    }
+                };
+                closer.Start();
                 foreach (var action in Work.GetConsumingEnumerable()) action();
             });
             Thread.IsBackground = true;
@@ -35,7 +52,14 @@ namespace AutoUpdater.Tests
             {
                 Work.Add(() =>
                 {
-                    try { ResetSettings(); test(); }
+                    try
+                    {
+                        ResetSettings();
+                        Dialogs.Clear();
+                        DialogAnswer = DialogResult.OK;
+                        Form_Main.membershipLevel = 1;
+                        test();
+                    }
                     catch (Exception ex) { failure = ex; }
                     finally { done.Set(); }
                 });
@@ -63,10 +87,19 @@ namespace AutoUpdater.Tests
 
         public static void Pump(int ms) { var sw = Stopwatch.StartNew(); while (sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); } }
 
+        public static string Temp()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "autoupdater-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
 
         public static T Field<T>(object target, string name) =>
             (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+
+        public static object Prop(object target, string name) => target.GetType().GetProperty(name).GetValue(target);
 
         public static object Call(object target, string name, params object[] args) =>
             target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
@@ -78,6 +111,17 @@ namespace AutoUpdater.Tests
             form.Show();
             PumpUntil(() => !Find<Panel>(form, "panelStartup").Visible);
             return form;
+        }
+
+        // Signs in through the Login page as a member does and waits for the answer.
+        public static void SignIn(Form_Main form, string email, string token, bool rememberMe = false)
+        {
+            Find<TextBox>(form, "textBox_Username").Text = email;
+            Find<TextBox>(form, "textBox_Token").Text = token;
+            Find<CheckBox>(form, "checkBox_RememberMe").Checked = rememberMe;
+            var login = Find<Button>(form, "button_Login");
+            login.PerformClick();
+            PumpUntil(() => login.Enabled);
         }
     }
 }

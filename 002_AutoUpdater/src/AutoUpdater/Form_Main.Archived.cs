@@ -211,7 +211,7 @@ namespace AutoUpdater
 
         private string BuildRemoteFileUrl(string game, string build, string relativePath)
         {
-            string root = URL.BuildRoot(game, build).TrimEnd('/');
+            string root = URL.Server(URL.BuildRoot(game, build)).TrimEnd('/');
 
             string rel = (relativePath ?? "")
                 .Replace('\\', '/');

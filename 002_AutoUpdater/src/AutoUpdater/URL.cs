@@ -6,6 +6,17 @@ namespace AutoUpdater
 {
     public static class URL
     {
+        // With the ServerUrl setting set, a request goes to that server instead, with the same path and query.
+        public static string Server(string _url)
+        {
+            string serverUrl = (Properties.Settings.Default.ServerUrl ?? "").Trim();
+
+            if (serverUrl.Length == 0 || !Uri.TryCreate(_url, UriKind.Absolute, out Uri uri))
+                return _url;
+
+            return serverUrl.TrimEnd('/') + uri.PathAndQuery;
+        }
+
         public static string UpdateNotes(string _gamename, string _gameversion)
         {
             if (_gamename == "EverQuest 2")

@@ -119,7 +119,7 @@ namespace AutoUpdater.Classes
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL.AutoUpdaterLatestMetadataURL());
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(URL.Server(URL.AutoUpdaterLatestMetadataURL()));
                 request.Method = "GET";
                 request.CachePolicy = new HttpRequestCachePolicy(HttpRequestCacheLevel.NoCacheNoStore);
                 request.Headers[HttpRequestHeader.CacheControl] = "no-cache";

@@ -285,7 +285,7 @@ namespace AutoUpdater
                 }
 
                 UpdateStatusConsole("Downloading latest file list...", ActivityLogLevel.Info);
-                var manifest = await DownloadManifestAsync(manifestUrl);
+                var manifest = await DownloadManifestAsync(URL.Server(manifestUrl));
                 if (manifest == null)
                 {
                     ClearFilesGrid();

@@ -562,7 +562,7 @@ namespace AutoUpdater
 
                 try
                 {
-                    response = await _http.PostAsync("https://zaldevik.com/api/NewAuth.php", content);
+                    response = await _http.PostAsync(URL.Server("https://zaldevik.com/api/NewAuth.php"), content);
                     responseText = await response.Content.ReadAsStringAsync();
                 }
                 catch (Exception ex)
@@ -623,11 +623,11 @@ namespace AutoUpdater
 
                     System.Diagnostics.Debug.WriteLine($"Auth success for {username} | membershipLevel={membershipLevel}");
 
+                    var selectedBuild = (comboBox_Files_Build.Text ?? "").Trim();
                     ApplyManifestNavVisibility();
                     PopulateFilesBuildsForCurrentMembership();
 
                     {
-                        var selectedBuild = (comboBox_Files_Build.Text ?? "").Trim();
                         if (selectedBuild.Length > 0)
                         {
                             var stillAllowed = comboBox_Files_Build.Items.Cast<object>()
@@ -637,7 +637,10 @@ namespace AutoUpdater
                             {
                                 comboBox_Files_Build.SelectedIndex = -1;
                                 comboBox_Files_Build.Text = "";
+                                ClearFilesGrid();
                             }
+                            else
+                                SelectComboByText(comboBox_Files_Build, selectedBuild);
                         }
                     }
 
