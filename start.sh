@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds if needed, starts the stand-in server of stubs/update-server on 127.0.0.1:8765, points ServerUrl at it,
+# Builds if needed, puts the explorer.exe stand-in on the PATH, starts the stand-in server of stubs/update-server on 127.0.0.1:8765, points ServerUrl at it,
 # and starts AutoUpdater.exe under Mono (on an Xvfb display of its own when no DISPLAY is set).
 set -e
 cd "$(dirname "$0")"
@@ -14,4 +14,5 @@ if [ -z "$DISPLAY" ]; then
   export DISPLAY=:98
   sleep 1
 fi
+export PATH="$PWD/stubs/explorer:$PATH"   # the stand-in for Windows Explorer
 mono "$app"

@@ -16,7 +16,7 @@ if [ -z "$DISPLAY" ]; then
 fi
 runner=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 set +e
-mono "$runner" tests/AutoUpdater.Tests/bin/Debug/net48/AutoUpdater.Tests.dll -noappdomain | tee /tmp/autoupdater-tests.log
+mono "$runner" tests/AutoUpdater.Tests/bin/Debug/net48/AutoUpdater.Tests.dll | tee /tmp/autoupdater-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/autoupdater-tests.log | tail -1 |

@@ -69,7 +69,7 @@ namespace AutoUpdater.Tests
 
         private static string FindRepoRoot()
         {
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(StandIn).Assembly.Location));
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!Directory.Exists(Path.Combine(dir.FullName, "stubs"))) dir = dir.Parent;
             return dir.FullName;
         }
