@@ -21,6 +21,8 @@ namespace AutoUpdater.Tests
         // The text of every message box the test met, each answered with DialogAnswer.
         public static readonly List<string> Dialogs = new List<string>();
         public static DialogResult DialogAnswer;
+        // The file an open-file dialog is given, when the test sets one.
+        public static string FileToOpen;
 
         static Ui()
         {
@@ -35,6 +37,12 @@ namespace AutoUpdater.Tests
                     {
                         Dialogs.Add(Field<string>(box, "msgbox_text"));
                         box.DialogResult = DialogAnswer;
+                    }
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && FileToOpen != null).ToList())
+                    {
+                        var controls = All(dialog).ToList();
+                        controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileToOpen;
+                        controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
                     }
                 };
                 closer.Start();
@@ -57,6 +65,7 @@ namespace AutoUpdater.Tests
                         ResetSettings();
                         Dialogs.Clear();
                         DialogAnswer = DialogResult.OK;
+                        FileToOpen = null;
                         Form_Main.membershipLevel = 1;
                         test();
                     }
@@ -93,6 +102,8 @@ namespace AutoUpdater.Tests
             Directory.CreateDirectory(dir);
             return dir;
         }
+
+        private static IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
 
