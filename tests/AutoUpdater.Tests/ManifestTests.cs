@@ -106,7 +106,9 @@ namespace AutoUpdater.Tests
                     Select(form, "Scripts/a.iss", "readme.md");
                     Ui.Find<ComboBox>(form, "cmbBulkMinLevel").SelectedItem = 2;
                     Ui.Find<Button>(form, "btnBulkApplyMinLevel").PerformClick();
-                    Assert.Equal(new[] { 2, 2, 5, 5 }, Entries(form).Select(e => e.MinMembership));
+                    Select(form, "Scripts/Sub/c.txt");
+                    Ui.Field<ToolStripMenuItem>(form, "miLevel3").PerformClick();
+                    Assert.Equal(new[] { 2, 2, 5, 3 }, Entries(form).Select(e => e.MinMembership));
 
                     Select(form, "readme.md");
                     Ui.Find<Button>(form, "btnBulkExclude").PerformClick();
