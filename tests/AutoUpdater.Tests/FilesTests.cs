@@ -3,6 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -138,6 +141,10 @@ namespace AutoUpdater.Tests
                         var log = Directory.GetFiles(logs).Except(logsBefore).Single();
                         Assert.Contains("Failed: Scripts/b.iss", File.ReadAllText(log));
                         File.Delete(log);
+
+                        // The older download helper reports a file the server does not have, too.
+                        var missing = Task.Run(() => global::AutoUpdater.AutoUpdater.HTTPDownload(new Uri(standIn.Url + "/Scripts/none.iss"), Path.Combine(innerSpace, "none.iss")));
+                        Assert.IsType<WebException>(Assert.Throws<AggregateException>(() => missing.Wait()).InnerException);
                     }
                 }
             });
@@ -243,6 +250,13 @@ namespace AutoUpdater.Tests
 
                         Ui.Find<Button>(form, "buttonRecentActivityClear").PerformClick();
                         Assert.Equal("", view.Text);
+
+                        // Another thread logging while a filter change rebuilds the view.
+                        var writer = new Thread(() => { for (int i = 0; i < 1000; i++) { form.UpdateStatusConsole("Background line " + i); if (i % 10 == 0) Thread.Sleep(1); } });
+                        writer.Start();
+                        var filter = Ui.Find<ComboBox>(form, "comboRecentActivityFilter");
+                        while (writer.IsAlive) filter.SelectedItem = (string)filter.SelectedItem == "All" ? "Info" : "All";
+                        writer.Join();
                     }
                 }
             });

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization.Json;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using AutoUpdater.Classes;
 using Xunit;
@@ -151,6 +152,11 @@ namespace AutoUpdater.Tests
                             manifest.Entries.Select(e => e.Sha256));
                         Assert.Equal(new[] { 5, 1, 5, 5 }, manifest.Entries.Select(e => e.MinMembership));
                         Assert.Equal(new[] { false, true, true, true }, manifest.Entries.Select(e => e.Included));
+
+                        // The older manifest's hash of a file another program holds open.
+                        using (new FileStream(Path.Combine(source, "readme.md"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                            Assert.Equal(string.Concat(SHA1.Create().ComputeHash(File.ReadAllBytes(Path.Combine(source, "readme.md"))).Select(b => b.ToString("X2"))),
+                                global::AutoUpdater.AutoUpdater.CalculateSHA1Hash(Path.Combine(source, "readme.md")));
 
                         Select(form, "Scripts/Sub/b.iss");
                         Ui.Find<Button>(form, "btnBulkExclude").PerformClick();

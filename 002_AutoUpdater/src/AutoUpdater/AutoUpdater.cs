@@ -223,10 +223,10 @@ namespace AutoUpdater
                 }
                 else
                 {
-                    // Load Ignore Manifest
+                    // Load Access Level Manifest
 
                     XDocument _ignoreManifestXML = new XDocument();
-                    _ignoreManifestXML = XDocument.Load(URL.IgnoreManifest(Program.ignorefile_myprogram, Program.ignorefile_mybuild));
+                    _ignoreManifestXML = XDocument.Load(URL.CreateManifest(Program.createmanifest_myprogram, Program.createmanifest_mybuild));
 
                     if (_ignoreManifestXML.Root.Name == "Manifest")
                     {
@@ -235,16 +235,18 @@ namespace AutoUpdater
                         Int32 position = 0;
 
                         Boolean _ignoreDesktopIcon = false;
+                        String _minimumRequiredAccessLevel = "5";
 
                         #region Sort Through Manifest
 
                         foreach (XElement item in _manifestFileInfoElements)
                         {
-                            if (RemoteFile.Exists(Path.Combine(URL.GetFile(Program.ignorefile_myprogram, Program.ignorefile_mybuild), item.Element("filename").Value)))
+                            if (RemoteFile.Exists(Path.Combine(URL.GetFile(Program.createmanifest_myprogram, Program.createmanifest_mybuild), item.Element("filename").Value)))
                             {
                                 position = 0;
 
                                 _ignoreDesktopIcon = false;
+                                _minimumRequiredAccessLevel = "5";
 
                                 foreach (XElement ignoreManifestFile in _ignoreManifestFileInfoElements)
                                 {
@@ -252,13 +254,11 @@ namespace AutoUpdater
 
                                     if (ignoreManifestFile.Element("filename").Value == item.Element("filename").Value)
                                     {
-                                        if (ignoreManifestFile.Descendants("ignore").Any())
+                                        if (ignoreManifestFile.Descendants("minimum_required_access_level").Any())
                                         {
-                                            if (ignoreManifestFile.Element("ignore").Value == "1")
-                                            {
-                                                _ignoreDesktopIcon = true;
-                                                break;
-                                            }
+                                            _minimumRequiredAccessLevel = ignoreManifestFile.Element("minimum_required_access_level").Value;
+                                            _ignoreDesktopIcon = true;
+                                            break;
                                         }
                                     }
                                 }
@@ -268,14 +268,14 @@ namespace AutoUpdater
                                     Debug.WriteLine("Adding Item to DataGrid: " + item.Element("filename").Value);
 
                                     _formCreateManifest.PerformSafely(() =>
-                                        _formCreateManifest.dataGridViewCreateManifest.Rows.Add("true", "false", item.Element("filename").Value));
+                                        _formCreateManifest.dataGridViewCreateManifest.Rows.Add(_minimumRequiredAccessLevel, item.Element("filename").Value));
                                 }
                                 else
                                 {
                                     Debug.WriteLine("Adding Item to DataGrid: " + item.Element("filename").Value);
 
                                     _formCreateManifest.PerformSafely(() =>
-                                        _formCreateManifest.dataGridViewCreateManifest.Rows.Add("false", "false", item.Element("filename").Value));
+                                        _formCreateManifest.dataGridViewCreateManifest.Rows.Add("5", item.Element("filename").Value));
                                 }
                             }
                         }
@@ -290,7 +290,7 @@ namespace AutoUpdater
         {
             try
             {
-                using (var fs = new FileStream(filename, FileMode.Open))
+                using (var fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (var bs = new BufferedStream(fs))
                     {
@@ -375,12 +375,15 @@ namespace AutoUpdater
                             }
                             catch (DirectoryNotFoundException)
                             {
+                                throw;
                             }
                             catch (PathTooLongException)
                             {
+                                throw;
                             }
                             catch (System.IO.IOException)
                             {
+                                throw;
                             }
                         }
                     }
@@ -388,9 +391,11 @@ namespace AutoUpdater
             }
             catch (WebException)
             {
+                throw;
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -870,6 +870,7 @@ namespace AutoUpdater.UI
 
 		public Form_Main()
 		{
+			InitializeComponent();
 		}
 
 		protected override void Dispose(bool disposing)

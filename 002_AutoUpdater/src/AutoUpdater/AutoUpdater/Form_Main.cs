@@ -501,7 +501,11 @@ namespace AutoUpdater
             {
                 richTextBoxRecentActivity.Clear();
 
-                foreach (var entry in GetFilteredEntries())
+                List<ActivityEntry> entries;
+                lock (_recentActivityQueueLock)
+                    entries = GetFilteredEntries().ToList();
+
+                foreach (var entry in entries)
                     AppendLineToRichText(entry, scrollToBottom: false);
 
                 if (_recentActivityAutoScroll)
