@@ -154,9 +154,10 @@ namespace AutoUpdater.Tests
                         Assert.Equal(new[] { false, true, true, true }, manifest.Entries.Select(e => e.Included));
 
                         // The older manifest's hash of a file another program holds open.
-                        using (new FileStream(Path.Combine(source, "readme.md"), FileMode.Open, FileAccess.Read, FileShare.Read))
-                            Assert.Equal(string.Concat(SHA1.Create().ComputeHash(File.ReadAllBytes(Path.Combine(source, "readme.md"))).Select(b => b.ToString("X2"))),
-                                global::AutoUpdater.AutoUpdater.CalculateSHA1Hash(Path.Combine(source, "readme.md")));
+                        var held = Path.Combine(source, "readme.md");
+                        using (new FileStream(held, FileMode.Open, FileAccess.Read, FileShare.Read))
+                            Assert.Equal(string.Concat(SHA1.Create().ComputeHash(File.ReadAllBytes(held)).Select(b => b.ToString("X2"))),
+                                global::AutoUpdater.AutoUpdater.CalculateSHA1Hash(held));
 
                         Select(form, "Scripts/Sub/b.iss");
                         Ui.Find<Button>(form, "btnBulkExclude").PerformClick();
