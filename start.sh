@@ -5,13 +5,13 @@
 # LATEST_VERSION=1.0.0.1 bash start.sh offers that version in latest.json, to try the self-update.
 set -e
 cd "$(dirname "$0")"
-app=002_AutoUpdater/bin/Debug/net48/AutoUpdater.exe
-[ -f "$app" ] && [ -z "$(find 001_AutoUpdater/src 002_AutoUpdater/src -newer "$app" -print -quit)" ] || dotnet build 002_AutoUpdater -nologo -v q
+app=AutoUpdater/bin/Debug/net48/AutoUpdater.exe
+[ -f "$app" ] && [ -z "$(find AutoUpdater SelfUpdate -name bin -prune -o -name obj -prune -o -newer "$app" -print -quit)" ] || dotnet build AutoUpdater -nologo -v q
 site=stubs/update-server/site/Updates/AutoUpdater
 mkdir -p "$site/installers"
 [ -f stubs/installer/bin/Debug/net48/AutoUpdaterSetup.exe ] || dotnet build stubs/installer -nologo -v q
 cp stubs/installer/bin/Debug/net48/AutoUpdaterSetup.exe "$site/installers/"
-version=${LATEST_VERSION:-$(sed -n 's:.*<Version>\(.*\)</Version>.*:\1:p' 002_AutoUpdater/AutoUpdater.csproj)}
+version=${LATEST_VERSION:-$(sed -n 's:.*<Version>\(.*\)</Version>.*:\1:p' AutoUpdater/AutoUpdater.csproj)}
 sha=$(sha256sum "$site/installers/AutoUpdaterSetup.exe" | cut -d' ' -f1)
 printf '{"version":"%s","required":false,"installerUrl":"http://127.0.0.1:8765/Updates/AutoUpdater/installers/AutoUpdaterSetup.exe","sha256":"%s"}\n' "$version" "$sha" > "$site/latest.json"
 pids=()
