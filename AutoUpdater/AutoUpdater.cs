@@ -119,17 +119,14 @@ namespace AutoUpdater
                 {
                     // Load Ignore Manifest
 
-                    XDocument _ignoreManifestXML = new XDocument();
-                    _ignoreManifestXML = XDocument.Load(URL.IgnoreManifest(Program.ignorefile_myprogram, Program.ignorefile_mybuild));
+                    XDocument _ignoreManifestXML = XDocument.Load(URL.IgnoreManifest(Program.ignorefile_myprogram, Program.ignorefile_mybuild));
 
                     if (_ignoreManifestXML.Root.Name == "Manifest")
                     {
                         IEnumerable<XElement> _ignoreManifestFileInfoElements = _ignoreManifestXML.Root.Elements("FileInfo");
 
-                        Int32 position = 0;
-
-                        Boolean _ignoreDesktopIcon = false;
-                        Boolean _ignoreStartMenu = false;
+                        Boolean _ignoreFile = false;
+                        Boolean _doNotOverwrite = false;
 
                         #region Sort Through Manifest
 
@@ -137,22 +134,18 @@ namespace AutoUpdater
                         {
                             if (RemoteFile.Exists(Path.Combine(URL.GetFile(Program.ignorefile_myprogram, Program.ignorefile_mybuild), item.Element("filename").Value)))
                             {
-                                position = 0;
-
-                                _ignoreDesktopIcon = false;
-                                _ignoreStartMenu = false;
+                                _ignoreFile = false;
+                                _doNotOverwrite = false;
 
                                 foreach (XElement ignoreManifestFile in _ignoreManifestFileInfoElements)
                                 {
-                                    position++;
-
                                     if (ignoreManifestFile.Element("filename").Value == item.Element("filename").Value)
                                     {
                                         if (ignoreManifestFile.Descendants("ignore").Any())
                                         {
                                             if (ignoreManifestFile.Element("ignore").Value == "1")
                                             {
-                                                _ignoreDesktopIcon = true;
+                                                _ignoreFile = true;
                                                 break;
                                             }
                                         }
@@ -160,21 +153,21 @@ namespace AutoUpdater
                                         {
                                             if (ignoreManifestFile.Element("donotoverwrite").Value == "1")
                                             {
-                                                _ignoreStartMenu = true;
+                                                _doNotOverwrite = true;
                                                 break;
                                             }
                                         }
                                     }
                                 }
 
-                                if (_ignoreDesktopIcon)
+                                if (_ignoreFile)
                                 {
                                     Debug.WriteLine("Adding Item to DataGrid: " + item.Element("filename").Value);
 
                                     _formIgnoreFile.PerformSafely(() =>
                                         _formIgnoreFile.dataGridViewIgnoreFile.Rows.Add("true", "false", item.Element("filename").Value));
                                 }
-                                else if (_ignoreStartMenu)
+                                else if (_doNotOverwrite)
                                 {
                                     Debug.WriteLine("Adding Item to DataGrid: " + item.Element("filename").Value);
 
@@ -225,16 +218,13 @@ namespace AutoUpdater
                 {
                     // Load Access Level Manifest
 
-                    XDocument _ignoreManifestXML = new XDocument();
-                    _ignoreManifestXML = XDocument.Load(URL.CreateManifest(Program.createmanifest_myprogram, Program.createmanifest_mybuild));
+                    XDocument _accessLevelManifestXML = XDocument.Load(URL.CreateManifest(Program.createmanifest_myprogram, Program.createmanifest_mybuild));
 
-                    if (_ignoreManifestXML.Root.Name == "Manifest")
+                    if (_accessLevelManifestXML.Root.Name == "Manifest")
                     {
-                        IEnumerable<XElement> _ignoreManifestFileInfoElements = _ignoreManifestXML.Root.Elements("FileInfo");
+                        IEnumerable<XElement> _accessLevelManifestFileInfoElements = _accessLevelManifestXML.Root.Elements("FileInfo");
 
-                        Int32 position = 0;
-
-                        Boolean _ignoreDesktopIcon = false;
+                        Boolean _accessLevelFound = false;
                         String _minimumRequiredAccessLevel = "5";
 
                         #region Sort Through Manifest
@@ -243,27 +233,23 @@ namespace AutoUpdater
                         {
                             if (RemoteFile.Exists(Path.Combine(URL.GetFile(Program.createmanifest_myprogram, Program.createmanifest_mybuild), item.Element("filename").Value)))
                             {
-                                position = 0;
-
-                                _ignoreDesktopIcon = false;
+                                _accessLevelFound = false;
                                 _minimumRequiredAccessLevel = "5";
 
-                                foreach (XElement ignoreManifestFile in _ignoreManifestFileInfoElements)
+                                foreach (XElement accessLevelManifestFile in _accessLevelManifestFileInfoElements)
                                 {
-                                    position++;
-
-                                    if (ignoreManifestFile.Element("filename").Value == item.Element("filename").Value)
+                                    if (accessLevelManifestFile.Element("filename").Value == item.Element("filename").Value)
                                     {
-                                        if (ignoreManifestFile.Descendants("minimum_required_access_level").Any())
+                                        if (accessLevelManifestFile.Descendants("minimum_required_access_level").Any())
                                         {
-                                            _minimumRequiredAccessLevel = ignoreManifestFile.Element("minimum_required_access_level").Value;
-                                            _ignoreDesktopIcon = true;
+                                            _minimumRequiredAccessLevel = accessLevelManifestFile.Element("minimum_required_access_level").Value;
+                                            _accessLevelFound = true;
                                             break;
                                         }
                                     }
                                 }
 
-                                if (_ignoreDesktopIcon)
+                                if (_accessLevelFound)
                                 {
                                     Debug.WriteLine("Adding Item to DataGrid: " + item.Element("filename").Value);
 

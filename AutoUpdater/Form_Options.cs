@@ -64,9 +64,7 @@ namespace AutoUpdater
                 return;
             }
 
-            var Config = new XDocument();
-
-            Config = XDocument.Load(InnerspaceInfo.Directory() + "/Scripts/ZaldeVik/Auto Updater/Configuration/Settings.xml");
+            var Config = XDocument.Load(InnerspaceInfo.Directory() + "/Scripts/ZaldeVik/Auto Updater/Configuration/Settings.xml");
 
             if (Config.Elements("Config").Elements("Developer_Mode").Any())
             {

@@ -9,7 +9,6 @@ namespace AutoUpdater.Classes
         public string sourceDirectoryPath { get; set; }
         public string outputFilePath { get; set; }
         public string outputFileName { get; set; }
-        static XDocument manifestXML;
         
         public void GetFilesAndDirectories()
         {
@@ -24,15 +23,15 @@ namespace AutoUpdater.Classes
 
                 string sha1Hash = AutoUpdater.CalculateSHA1Hash(entries[i]);
 
-                string sampleText = entries[i];
+                string relativePath = entries[i];
 
-                sampleText = sampleText.Replace(sourceDirectoryPath + "\\", "");
-                sampleText = sampleText.Replace("\\", "/");
+                relativePath = relativePath.Replace(sourceDirectoryPath + "\\", "");
+                relativePath = relativePath.Replace("\\", "/");
 
-                Console.WriteLine(sampleText);
+                Console.WriteLine(relativePath);
                 Console.WriteLine(string.Format("Hash: {0}", sha1Hash));
 
-                doc.Element("Manifest").Add(new XElement("FileInfo", new XElement("filename", sampleText), new XElement("sha1hash", sha1Hash)));
+                doc.Element("Manifest").Add(new XElement("FileInfo", new XElement("filename", relativePath), new XElement("sha1hash", sha1Hash)));
             }
 
             Console.WriteLine(string.Format("{0}/{1}", outputFilePath, outputFileName));
@@ -63,17 +62,17 @@ namespace AutoUpdater.Classes
 
             for (int i = 0; i < entries.Length; i++)
             {
-                string sampleText = entries[i];
+                string relativePath = entries[i];
                 string sha1Hash = AutoUpdater.CalculateSHA1Hash(entries[i]);
 
-                sampleText = sampleText.Replace(sourceDirectoryPath + "\\", "");
-                sampleText = sampleText.Replace("\\", "/");
+                relativePath = relativePath.Replace(sourceDirectoryPath + "\\", "");
+                relativePath = relativePath.Replace("\\", "/");
 
-                Console.WriteLine(sampleText);
+                Console.WriteLine(relativePath);
                 Console.WriteLine(string.Format("Hash: {0}", sha1Hash));
 
 
-                _formCreateManifest.dataGridViewCreateManifest.Rows.Add(MinimumRequiredAccessLevelLocal(_formCreateManifest.comboBox_CreateManifest_SelectedProgram.Text, _formCreateManifest.comboBox_CreateManifest_SelectedBuild.Text, sampleText), sampleText);
+                _formCreateManifest.dataGridViewCreateManifest.Rows.Add(MinimumRequiredAccessLevelLocal(_formCreateManifest.comboBox_CreateManifest_SelectedProgram.Text, _formCreateManifest.comboBox_CreateManifest_SelectedBuild.Text, relativePath), relativePath);
             }
 
             Console.WriteLine(string.Format("{0}/{1}", outputFilePath, outputFileName));
@@ -83,8 +82,7 @@ namespace AutoUpdater.Classes
         {
             if (System.IO.File.Exists("ManifestMinimumRequiredAccessLevel_" + _gameName + "_" + _buildName + ".xml"))
             {
-                XDocument manifest = new XDocument();
-                manifest = XDocument.Load("ManifestMinimumRequiredAccessLevel_" + _gameName + "_" + _buildName + ".xml");
+                XDocument manifest = XDocument.Load("ManifestMinimumRequiredAccessLevel_" + _gameName + "_" + _buildName + ".xml");
 
                 foreach (var fileInfo in manifest.Descendants("FileInfo"))
                 {
