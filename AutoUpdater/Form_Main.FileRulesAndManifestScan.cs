@@ -535,9 +535,6 @@ namespace AutoUpdater
             SaveManifestPathMapToSettings();
         }
 
-        // ----------------------------
-        // ✅ Now Async (no UI freeze)
-        // ----------------------------
         private async Task ManifestScanAsync()
         {
             string game, build;
@@ -563,7 +560,7 @@ namespace AutoUpdater
                 SavePathsIfRemembered();
 
                 // Run scan off-thread
-                var scanned = await Task.Run<List<ManifestEntryView>>(() => BuildEntriesFromSource(source));
+                var scanned = await Task.Run(() => BuildEntriesFromSource(source));
 
                 _manifestAll.Clear();
                 _manifestAll.AddRange(scanned);
@@ -788,7 +785,7 @@ namespace AutoUpdater
                 // 1) Propagate to children
                 SetCheckedRecursive(e.Node, e.Node.Checked);
 
-                // 2) Update parents (X only when ALL children are checked)
+                // 2) Update parents (checked only when ALL children are checked)
                 UpdateParentChecks(e.Node.Parent);
 
                 // 3) Apply checks on subtree (handles nested folders correctly)
@@ -826,7 +823,7 @@ namespace AutoUpdater
                         break;
                     }
                 }
-                // ✅ X only when ALL children are checked
+                // Checked only when ALL children are checked
                 node.Checked = all;
 
                 node = node.Parent;

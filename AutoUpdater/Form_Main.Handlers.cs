@@ -86,10 +86,6 @@ namespace AutoUpdater
         {
             base.WndProc(ref m);
 
-            const int WM_SIZE = 0x0005;
-            const int SIZE_MAXIMIZED = 2;
-            const int SIZE_RESTORED = 0;
-
             if (m.Msg == WM_SIZE)
             {
                 int sizeType = m.WParam.ToInt32();

@@ -407,7 +407,7 @@ namespace AutoUpdater
             }
         }
 
-        private void button_ImportFromALNOVIA_Click(object sender, EventArgs e)
+        private void button_ImportFromISXBJEQ2_Click(object sender, EventArgs e)
         {
         }
 
@@ -656,15 +656,15 @@ namespace AutoUpdater
 
         private static string GetMachineGuidSafe()
         {
-            const string registry_ProductsPath = "SOFTWARE\\Microsoft\\Cryptography";
+            const string registry_CryptographyPath = "SOFTWARE\\Microsoft\\Cryptography";
             const string registry_ValueName_MachineGuid = "MachineGuid";
 
             try
             {
                 using (RegistryKey registry_Key_LocalMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
-                using (RegistryKey registry_Key_InstallLocation = registry_Key_LocalMachine.OpenSubKey(registry_ProductsPath, writable: false))
+                using (RegistryKey registry_Key_Cryptography = registry_Key_LocalMachine.OpenSubKey(registry_CryptographyPath, writable: false))
                 {
-                    string v = registry_Key_InstallLocation?.GetValue(registry_ValueName_MachineGuid)?.ToString();
+                    string v = registry_Key_Cryptography?.GetValue(registry_ValueName_MachineGuid)?.ToString();
                     return string.IsNullOrWhiteSpace(v) ? "unknown" : v;
                 }
             }

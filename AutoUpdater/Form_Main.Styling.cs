@@ -107,7 +107,7 @@ namespace AutoUpdater
 
             // Fallback colors (non-image)
             b.BackColor = selected ? Theme.Bg1 : Theme.Bg0;
-            b.FlatAppearance.MouseOverBackColor = ColorTranslator.FromHtml("#256efe");
+            b.FlatAppearance.MouseOverBackColor = Theme.Accent;
             b.FlatAppearance.MouseDownBackColor = Theme.ControlBg;
 
             // Icon swap: selected and not hovered => selected icon, else default
@@ -193,7 +193,7 @@ namespace AutoUpdater
                 {
                     // IMPORTANT: do NOT darken the special host panels
                     if (p != panel1 && p != panelUsernameHost && p != panelTokenHost &&
-                        p != panelTokenHost && p != panelLoginBackground)
+                        p != panelLoginBackground)
                     {
                         p.BackColor = Theme.Bg0;
                     }

@@ -121,8 +121,6 @@ namespace AutoUpdater
         private Dictionary<string, ManifestPaths> _manifestPathMap = new Dictionary<string, ManifestPaths>();
 
 
-        // Controls
-
         public Form_Main()
         {
             InitializeComponent();
