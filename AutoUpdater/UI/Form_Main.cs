@@ -277,7 +277,7 @@ namespace AutoUpdater.UI
 
 		private static string BuildManifestFileName(string game, string build)
 		{
-			// e.g. manifest_LaunchQ2_Live.json
+			// e.g. manifest_EverQuest 2_Live.json
 			var g = SafeFilePart(game);
 			var b = SafeFilePart(build);
 			return "manifest_" + g + "_" + b + ".json";
