@@ -54,17 +54,23 @@ namespace AutoUpdater
 
             try
             {
-                HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
-                if (response.StatusCode.ToString() == "OK")
+                using (HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse())
                 {
-                    RemoteManifestFound = true;
-                    request = WebRequest.Create(url) as System.Net.HttpWebRequest;
-                    HttpWebResponse myHttpWebResponse = request.GetResponse() as System.Net.HttpWebResponse;
-                    manifestXML = XDocument.Load(myHttpWebResponse.GetResponseStream());
-
-                    myHttpWebResponse.Close();
+                    if (response.StatusCode.ToString() == "OK")
+                    {
+                        RemoteManifestFound = true;
+                        request = WebRequest.Create(url) as System.Net.HttpWebRequest;
+                        using (HttpWebResponse myHttpWebResponse = request.GetResponse() as System.Net.HttpWebResponse)
+                        {
+                            manifestXML = XDocument.Load(myHttpWebResponse.GetResponseStream());
+                        }
+                    }
                 }
-                response.Close();
+            }
+            catch (System.Xml.XmlException)
+            {
+                RemoteManifestFound = false;
+                UpdateErrors = true;
             }
             catch (WebException e)
             {
@@ -77,6 +83,7 @@ namespace AutoUpdater
                 }
 
                 System.Net.HttpStatusCode httpStatus = errorResponse.StatusCode;
+                errorResponse.Close();
 
                 if (httpStatus.ToString() != "OK")
                 {

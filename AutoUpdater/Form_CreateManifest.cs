@@ -78,6 +78,8 @@ namespace AutoUpdater
                 catch (Exception ex)
                 {
                     Debug.WriteLine(ex);
+                    MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK);
+                    return;
                 }
             }
 

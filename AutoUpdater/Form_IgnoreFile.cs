@@ -93,6 +93,7 @@ namespace AutoUpdater
             catch (Exception ex)
             {
                 Debug.WriteLine(ex);
+                MessageBox.Show(ex.Message, "error", MessageBoxButtons.OK);
             }
         }
 

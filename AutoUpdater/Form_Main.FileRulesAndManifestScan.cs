@@ -167,8 +167,17 @@ namespace AutoUpdater
                     _fileRules[BuildRuleKey(e.Game, e.Build, e.RelativePath)] = (FileRuleMode)e.Mode;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                UpdateStatusConsole("Could not read the file rules: " + ex.Message, ActivityLogLevel.Error);
+                try
+                {
+                    File.Copy(path, path + ".bak", true);
+                    UpdateStatusConsole("They are kept as " + path + ".bak", ActivityLogLevel.Warning);
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -255,7 +264,8 @@ namespace AutoUpdater
 
             double secondsPerItem = elapsed.TotalSeconds / done;
             double remaining = secondsPerItem * (total - done);
-            return "ETA: " + TimeSpan.FromSeconds(remaining).ToString(@"mm\:ss");
+            TimeSpan eta = TimeSpan.FromSeconds(remaining);
+            return "ETA: " + eta.ToString(eta.TotalHours >= 1 ? @"h\:mm\:ss" : @"mm\:ss");
         }
 
         private void InitializeManifestBackend()
@@ -520,7 +530,11 @@ namespace AutoUpdater
         private void SavePathsIfRemembered()
         {
             if (!chkManifestRememberPaths.Checked)
+            {
+                if (_manifestPathMap.Remove(CurrentGameBuildKey()))
+                    SaveManifestPathMapToSettings();
                 return;
+            }
 
             string key = CurrentGameBuildKey();
             if (string.IsNullOrWhiteSpace(key))
@@ -627,11 +641,8 @@ namespace AutoUpdater
             if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 root += Path.DirectorySeparatorChar;
 
-            var uriRoot = new Uri(root);
-            var uriFull = new Uri(fullPath);
-
-            string rel = uriRoot.MakeRelativeUri(uriFull).ToString();
-            rel = Uri.UnescapeDataString(rel).Replace('/', Path.DirectorySeparatorChar);
+            string rel = fullPath.StartsWith(root, StringComparison.OrdinalIgnoreCase) ? fullPath.Substring(root.Length) : fullPath;
+            rel = rel.Replace('/', Path.DirectorySeparatorChar);
             return rel;
         }
 

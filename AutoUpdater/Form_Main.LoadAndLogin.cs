@@ -342,7 +342,10 @@ namespace AutoUpdater
             int drawWidth = Math.Max(1, (int)(src.Width * scale));
             int drawHeight = Math.Max(1, (int)(src.Height * scale));
 
+            Image old = chk.Image;
             chk.Image = ScaleToggleImage(src, drawWidth, drawHeight);
+            old?.Dispose();
+            src.Dispose();
         }
 
         private void ShowLoginTab()

@@ -560,7 +560,7 @@ namespace AutoUpdater
 
         private static string ComputeSha256(string filePath)
         {
-            if (string.IsNullOrWhiteSpace(filePath) || !File.Exists(filePath))
+            if (string.IsNullOrWhiteSpace(filePath))
                 return "";
 
             using (var sha = System.Security.Cryptography.SHA256.Create())

@@ -495,6 +495,7 @@ namespace AutoUpdater
 
             path.CloseAllFigures();
             panel.Region = new Region(path);
+            path.Dispose();
         }
 
     }

@@ -34,6 +34,7 @@ namespace AutoUpdater
                 }
 
                 var statuscode = errorResponse.StatusCode;
+                errorResponse.Close();
 
                 if (statuscode.ToString() != "OK")
                 {

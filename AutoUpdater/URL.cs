@@ -228,7 +228,7 @@ namespace AutoUpdater
 
         public static string LoggingPath()
         {
-            var tmpName = "Log_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".txt";
+            var tmpName = "Log_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".txt";
 
             Debug.WriteLine("Log File: " + tmpName);
 

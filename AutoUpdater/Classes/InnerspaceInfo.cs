@@ -16,8 +16,8 @@ namespace AutoUpdater.Classes
         {
             using (RegistryKey regkey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\WOW6432Node\\Microsoft\\Windows\\CurrentVersion\\App Paths\\InnerSpace.exe"))
             {
-                object value = regkey.GetValue("Path");
-                return value.ToString();
+                object value = regkey?.GetValue("Path");
+                return value?.ToString() ?? Properties.Settings.Default.InnerSpaceFolder;
             }
         }
     }

@@ -388,11 +388,7 @@ namespace AutoUpdater.UI
 			if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				root += Path.DirectorySeparatorChar;
 
-			var rootUri = new Uri(root);
-			var fileUri = new Uri(fullPath);
-
-			var rel = rootUri.MakeRelativeUri(fileUri).ToString();
-			rel = Uri.UnescapeDataString(rel).Replace('/', Path.DirectorySeparatorChar);
+			var rel = fullPath.Substring(root.Length).Replace('/', Path.DirectorySeparatorChar);
 			return rel;
 		}
 
@@ -840,7 +836,7 @@ namespace AutoUpdater.UI
 
 		private static string ComputeSha256(string filePath)
 		{
-			if (string.IsNullOrEmpty(filePath) || !File.Exists(filePath)) return "";
+			if (string.IsNullOrEmpty(filePath)) return "";
 
 			using (var sha = SHA256.Create())
 			using (var fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
